@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 using PixelPhotoClient.Classes.Story;
 using PixelPhotoClient.Classes.Auth;
 using PixelPhotoClient.Classes.Messages;
-using PixelPhotoClient.Tools;
+using static PixelPhotoClient.Tools;
 using File = System.IO.File;
 using HttpClient = System.Net.Http.HttpClient;
 using HttpMethod = System.Net.Http.HttpMethod;

@@ -1,0 +1,19 @@
+using Newtonsoft.Json;
+
+namespace PixelPhotoClient.Classes.Post
+{
+    /// <summary>
+    /// Reply of a save toggle; type is "added" or "removed".
+    /// </summary>
+    public class AddRemoveFromFavoriteObject
+    {
+        [JsonProperty("code", NullValueHandling = NullValueHandling.Ignore)]
+        public string Code { get; set; }
+
+        [JsonProperty("status", NullValueHandling = NullValueHandling.Ignore)]
+        public string Status { get; set; }
+
+        [JsonProperty("type", NullValueHandling = NullValueHandling.Ignore)]
+        public string Type { get; set; }
+    }
+}

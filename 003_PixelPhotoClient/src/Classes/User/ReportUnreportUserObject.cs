@@ -1,0 +1,19 @@
+using Newtonsoft.Json;
+
+namespace PixelPhotoClient.Classes.User
+{
+    /// <summary>
+    /// Reply of a report toggle; type is "reported" or "unreported".
+    /// </summary>
+    public class ReportUnreportUserObject
+    {
+        [JsonProperty("code", NullValueHandling = NullValueHandling.Ignore)]
+        public string Code { get; set; }
+
+        [JsonProperty("status", NullValueHandling = NullValueHandling.Ignore)]
+        public string Status { get; set; }
+
+        [JsonProperty("type", NullValueHandling = NullValueHandling.Ignore)]
+        public string Type { get; set; }
+    }
+}
