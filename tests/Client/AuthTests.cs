@@ -57,8 +57,7 @@ public class AuthTests
     [Fact]
     public async Task RegisterInBothModesAndRefusesBadInput()
     {
-        var id = await NewUser("alice");
-        Assert.True(id > 0);
+        Assert.True((await NewUser("alice")).Id > 0);
 
         Site.EmailValidation = "on";
         try
@@ -80,7 +79,7 @@ public class AuthTests
     [Fact]
     public async Task LoginGivesASessionOnlyForTheRightPassword()
     {
-        var id = await NewUser("dave");
+        var id = (await NewUser("dave")).Id;
         var login = Ok<LoginObject>(await RequestsAsync.Auth.Login("dave", "pass1", "device"));
         Assert.Equal(id, login.data.UserId);
         Assert.NotEqual(Current.AccessToken, login.data.AccessToken);
@@ -101,7 +100,7 @@ public class AuthTests
     [Fact]
     public async Task LogoutEndsTheSession()
     {
-        var id = await NewUser();
+        var id = (await NewUser()).Id;
         Assert.Equal(200, (await RequestsAsync.Auth.Logout()).Item1);
         var (status, reply) = await RequestsAsync.User.FetchUserData(id.ToString());
         Assert.Equal(400, status);

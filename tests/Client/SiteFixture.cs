@@ -35,15 +35,23 @@ public class SiteFixture : IAsyncLifetime
 
     public async Task DisposeAsync() => await app.DisposeAsync();
 
-    /// <summary>Registers a new user, signs in as them and returns their id.</summary>
-    public static async Task<int> NewUser(string name = null)
+    /// <summary>Registers a new user, signs in as them and returns their id and access token.</summary>
+    public static async Task<Account> NewUser(string name = null)
     {
         name ??= "user" + Guid.NewGuid().ToString("N")[..8];
         var (status, reply) = await RequestsAsync.Auth.Register(name, "pass1", "pass1", name + "@mail.test", "device", "off");
         Assert.Equal(200, status);
         var data = ((RegisterObject)reply).data;
         Current.AccessToken = data.AccessToken;
-        return data.UserId;
+        return new Account(data.UserId, data.AccessToken);
+    }
+
+    /// <summary>A local file with that extension, for the upload calls.</summary>
+    public static string TempFile(string extension, string text = "file bytes")
+    {
+        var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + "." + extension);
+        File.WriteAllText(path, text);
+        return path;
     }
 
     public static string ErrorText(object reply) => Assert.IsType<ErrorObject>(reply).errors.ErrorText;
@@ -53,6 +61,14 @@ public class SiteFixture : IAsyncLifetime
         Assert.Equal(200, result.Item1);
         return Assert.IsType<T>(result.Item2);
     }
+}
+
+public record Account(int Id, string Token)
+{
+    public string IdText => Id.ToString();
+
+    /// <summary>Makes the following calls as this user.</summary>
+    public void Use() => Current.AccessToken = Token;
 }
 
 [CollectionDefinition("site")]
