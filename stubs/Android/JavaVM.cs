@@ -231,7 +231,10 @@ namespace Android.Runtime
                 if (handlers.TryGetValue((type, name + signature), out var known))
                     return known;
                 MethodInfo declared = null;
-                foreach (var iface in type.GetInterfaces())
+                var bound = type;
+                while (!IsBound(bound))
+                    bound = bound.BaseType;
+                foreach (var iface in type.GetInterfaces().Except(bound.GetInterfaces()))
                     declared ??= iface.GetMethods().FirstOrDefault(m => Matches(m, name, signature));
                 for (var t = type; declared == null && t != null && !IsBound(t); t = t.BaseType)
                     declared = t.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly)
