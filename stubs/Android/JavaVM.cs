@@ -18,7 +18,7 @@ namespace Android.Runtime
         public string[] Interfaces { get; } = interfaces;
     }
 
-    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor, AllowMultiple = true)]
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
     internal sealed class JavaMethodAttribute(string name, string signature) : Attribute
     {
         public string Name { get; } = name;
@@ -101,14 +101,12 @@ namespace Android.Runtime
             var cls = new JavaClass { Name = attribute.Name, Implementation = type.IsInterface ? null : type, Ref = NextId(), Super = superType == null ? null : Define(superType) };
             cls.Interfaces.AddRange(attribute.Interfaces.Select(FindClass));
             classes[cls.Name] = classRefs[cls.Ref] = cls;
-            foreach (var member in type.GetMembers(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly).OfType<MethodBase>())
+            foreach (var member in type.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly))
             {
                 foreach (var java in member.GetCustomAttributes<JavaMethodAttribute>())
                 {
-                    var method = new JavaMethod { Class = cls, Name = java.Name, Signature = java.Signature, Static = member.IsStatic && member is MethodInfo, Id = NextId() };
-                    if (member is ConstructorInfo ctor)
-                        method.Body = (self, args) => ctor.Invoke(self, BindingFlags.DoNotWrapExceptions, null, args, null);
-                    else if (!type.IsInterface)
+                    var method = new JavaMethod { Class = cls, Name = java.Name, Signature = java.Signature, Static = member.IsStatic, Id = NextId() };
+                    if (!type.IsInterface)
                         method.Body = (self, args) => member.Invoke(member.IsStatic ? null : self, BindingFlags.DoNotWrapExceptions, null, args, null);
                     cls.Methods[method.Name + method.Signature] = method;
                     methods[method.Id] = method;

@@ -27,7 +27,6 @@ namespace Android.Runtime
     {
         DoNotTransfer = 0,
         TransferLocalRef = 1,
-        TransferGlobalRef = 2,
     }
 
     public interface IJavaObject : IDisposable
@@ -47,7 +46,6 @@ namespace Android.Runtime
         public JValue(bool value) : this() => z = value;
         public JValue(int value) : this() => i = value;
         public JValue(float value) : this() => f = value;
-        public JValue(IntPtr value) : this() => l = value;
         public JValue(IJavaObject value) : this() => l = value?.Handle ?? IntPtr.Zero;
     }
 
@@ -97,22 +95,16 @@ namespace Android.Runtime
         public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod) => JavaVM.CallVirtual(jobject, jmethod, null);
         public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaVM.CallVirtual(jobject, jmethod, parms);
         public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) => (bool)JavaVM.CallVirtual(jobject, jmethod, null);
-        public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => (bool)JavaVM.CallVirtual(jobject, jmethod, parms);
         public static int CallIntMethod(IntPtr jobject, IntPtr jmethod) => (int)JavaVM.CallVirtual(jobject, jmethod, null);
-        public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => (int)JavaVM.CallVirtual(jobject, jmethod, parms);
         public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod) => (float)JavaVM.CallVirtual(jobject, jmethod, null);
-        public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => (float)JavaVM.CallVirtual(jobject, jmethod, parms);
         public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod) => JavaVM.HandleOf(JavaVM.CallVirtual(jobject, jmethod, null));
         public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaVM.HandleOf(JavaVM.CallVirtual(jobject, jmethod, parms));
 
         public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => JavaVM.CallNonvirtual(jobject, jclass, jmethod, null);
         public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => JavaVM.CallNonvirtual(jobject, jclass, jmethod, parms);
         public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => (bool)JavaVM.CallNonvirtual(jobject, jclass, jmethod, null);
-        public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => (bool)JavaVM.CallNonvirtual(jobject, jclass, jmethod, parms);
         public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => (int)JavaVM.CallNonvirtual(jobject, jclass, jmethod, null);
-        public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => (int)JavaVM.CallNonvirtual(jobject, jclass, jmethod, parms);
         public static float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => (float)JavaVM.CallNonvirtual(jobject, jclass, jmethod, null);
-        public static float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => (float)JavaVM.CallNonvirtual(jobject, jclass, jmethod, parms);
         public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => JavaVM.HandleOf(JavaVM.CallNonvirtual(jobject, jclass, jmethod, null));
         public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => JavaVM.HandleOf(JavaVM.CallNonvirtual(jobject, jclass, jmethod, parms));
 
