@@ -648,7 +648,7 @@ namespace PixelPhotoClient.RestCalls
                     Guid guid = Guid.NewGuid();
                     // A fresh GUID serves as the multipart boundary, so it cannot collide with
                     // file contents.
-                    MultipartFormDataContent form = new MultipartFormDataContent(guid.ToString());
+                    using MultipartFormDataContent form = new MultipartFormDataContent(guid.ToString());
 
 					// The part names are wrapped in literal quotes so the header reads
 					// name="access_token". The upload methods that loop over postData instead pass
@@ -709,7 +709,7 @@ namespace PixelPhotoClient.RestCalls
                     // Each upload gets its own client so that a long timeout in minutes applies:
                     // RestHttp.Timeout = 5 allows five minutes, instead of the shared client's
                     // setting.
-                    var client = new HttpClient { Timeout = TimeSpan.FromMinutes(RestHttp.Timeout) };
+                    using var client = new HttpClient { Timeout = TimeSpan.FromMinutes(RestHttp.Timeout) };
 
                     var httpRequestMessage = new HttpRequestMessage
                         {RequestUri = new Uri(UrlsApi.ApiNewPost), Method = HttpMethod.Post, Content = form};
@@ -1441,7 +1441,7 @@ namespace PixelPhotoClient.RestCalls
                         throw new Exception(Client.Function.BinaryData("WW91ciB3ZWJzaXRlIFVSTCBpcyBFbXB0eQ=="));
 
                     Guid guid = Guid.NewGuid();
-                    MultipartFormDataContent form = new MultipartFormDataContent(guid.ToString());
+                    using MultipartFormDataContent form = new MultipartFormDataContent(guid.ToString());
 									
 					form.Add(new StringContent(Current.AccessToken), "\"access_token\"");
 					form.Add(new StringContent(Client.ServerKey), "\"server_key\"");
@@ -1460,7 +1460,7 @@ namespace PixelPhotoClient.RestCalls
                     form.Add(streamContent1);
 					
 					// A separate client with a timeout in minutes lets large story uploads finish.
-					var client = new HttpClient { Timeout = TimeSpan.FromMinutes(RestHttp.Timeout) };
+					using var client = new HttpClient { Timeout = TimeSpan.FromMinutes(RestHttp.Timeout) };
 
                     var httpRequestMessage = new HttpRequestMessage
                         {RequestUri = new Uri(UrlsApi.ApiCreateStory), Method = HttpMethod.Post, Content = form};
@@ -1990,10 +1990,9 @@ namespace PixelPhotoClient.RestCalls
                         new KeyValuePair<string, string>("server_key", Client.ServerKey),
 						new KeyValuePair<string, string>("access_token", Current.AccessToken),
                     };
-                    var fileStream = File.OpenRead(path);
-                    // Only backslashes are split here, so a path such as "/sdcard/a.png" keeps its
-                    // directories in the sent file name.
-                    string filename = path.Split('\\').Last();
+                    using var fileStream = File.OpenRead(path);
+                    // The sent file name is the last segment after a backslash or a slash.
+                    string filename = path.Split('\\').Last().Split('/').Last();
                     // The extension is the text after the last dot of the whole path; with no dot,
                     // the full path is passed.
                     string mimeType = MimeTypeMap.GetMimeType(path.Split('.').Last());
@@ -2016,7 +2015,7 @@ namespace PixelPhotoClient.RestCalls
                     }
 
                     multipartFormDataContent.Add(file);
-                    var client = new HttpClient { Timeout = TimeSpan.FromMinutes(RestHttp.Timeout) };
+                    using var client = new HttpClient { Timeout = TimeSpan.FromMinutes(RestHttp.Timeout) };
                     var message = new HttpRequestMessage
                         {RequestUri = new Uri(UrlsApi.ApiSaveSettings), Method = HttpMethod.Post, Content = multipartFormDataContent};
                     message.Headers.Add("Connection", new[] { "Keep-Alive" });
@@ -2103,11 +2102,11 @@ namespace PixelPhotoClient.RestCalls
                         new KeyValuePair<string, string>("description", description),
                         new KeyValuePair<string, string>("amount", amount),
                     };
-                    var fileStream = File.OpenRead(filePath);
+                    using var fileStream = File.OpenRead(filePath);
                     // The MIME type is taken from the last segment after a backslash, then after
                     // its last dot: "C:\img\cover.png" gives "png".
                     string mimeType = MimeTypeMap.GetMimeType(filePath.Split('\\').Last().Split('.').Last());
-                    string filename = filePath.Split('\\').Last();
+                    string filename = filePath.Split('\\').Last().Split('/').Last();
 
                     StreamContent file = new StreamContent(fileStream);
                     file.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue(mimeType);
@@ -2125,7 +2124,7 @@ namespace PixelPhotoClient.RestCalls
 
                     multipartFormDataContent.Add(file);
 
-                    var client = new HttpClient { Timeout = TimeSpan.FromMinutes(RestHttp.Timeout) };
+                    using var client = new HttpClient { Timeout = TimeSpan.FromMinutes(RestHttp.Timeout) };
                     var message = new HttpRequestMessage
                         {RequestUri = new Uri(UrlsApi.ApiCreateFunding), Method = HttpMethod.Post, Content = multipartFormDataContent};
                     message.Headers.Add("Connection", new[] { "Keep-Alive" });
@@ -2173,9 +2172,9 @@ namespace PixelPhotoClient.RestCalls
                             new KeyValuePair<string, string>("description", description),
                             new KeyValuePair<string, string>("amount", amount),
                         };
-                        var fileStream = File.OpenRead(filePath);
+                        using var fileStream = File.OpenRead(filePath);
                         string mimeType = MimeTypeMap.GetMimeType(filePath.Split('\\').Last().Split('.').Last());
-                        string filename = filePath.Split('\\').Last();
+                        string filename = filePath.Split('\\').Last().Split('/').Last();
 
                         StreamContent file = new StreamContent(fileStream);
                         file.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue(mimeType);
@@ -2195,7 +2194,7 @@ namespace PixelPhotoClient.RestCalls
 
                         multipartFormDataContent.Add(file);
 
-                        var client = new HttpClient { Timeout = TimeSpan.FromMinutes(RestHttp.Timeout) };
+                        using var client = new HttpClient { Timeout = TimeSpan.FromMinutes(RestHttp.Timeout) };
                         var message = new HttpRequestMessage
                             {RequestUri = new Uri(UrlsApi.ApiEditFunding), Method = HttpMethod.Post, Content = multipartFormDataContent};
                         message.Headers.Add("Connection", new[] { "Keep-Alive" });
