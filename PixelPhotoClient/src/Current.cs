@@ -33,11 +33,11 @@ namespace PixelPhotoClient
 						new KeyValuePair<string, string>("server_key", Client.ServerKey),
 					});
 
-				var homeApi = await RestHttp.ApiClient.PostAsync(UrlsApi.ApiGetSettings, formContent);
+				var response = await RestHttp.ApiClient.PostAsync(UrlsApi.ApiGetSettings, formContent);
 
-				var stringHome = await homeApi.Content.ReadAsStringAsync();
+				var responseText = await response.Content.ReadAsStringAsync();
 
-				var result = JsonConvert.DeserializeObject<GetSettingsObject>(stringHome);
+				var result = JsonConvert.DeserializeObject<GetSettingsObject>(responseText);
 				// A body whose code is not "200" is parsed again as an error object from the same
 				// text.
 				if (result.Code == "200")
@@ -45,7 +45,7 @@ namespace PixelPhotoClient
 					return (200, result);
 				}
 
-				var resultError = JsonConvert.DeserializeObject<ErrorObject>(stringHome);
+				var resultError = JsonConvert.DeserializeObject<ErrorObject>(responseText);
 				return (400, resultError);
 			}
 			catch (Exception e)

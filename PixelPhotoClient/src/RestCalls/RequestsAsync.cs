@@ -12,10 +12,6 @@ using PixelPhotoClient.Classes.Auth;
 using PixelPhotoClient.Classes.Messages;
 using static PixelPhotoClient.Tools;
 using File = System.IO.File;
-using HttpClient = System.Net.Http.HttpClient;
-using HttpMethod = System.Net.Http.HttpMethod;
-using HttpRequestMessage = System.Net.Http.HttpRequestMessage;
-using MultipartFormDataContent = System.Net.Http.MultipartFormDataContent;
 
 
 namespace PixelPhotoClient.RestCalls
@@ -343,7 +339,7 @@ namespace PixelPhotoClient.RestCalls
                         throw new Exception(Client.Function.BinaryData("WW91ciB3ZWJzaXRlIFVSTCBpcyBFbXB0eQ=="));
 
                     // The bool is turned into text so it can go into the form body.
-                    string newStatc = _new ? "true" : "false";
+                    string newValue = _new ? "true" : "false";
                     var postData = new List<KeyValuePair<string, string>>();
                     postData.Add(new KeyValuePair<string, string>("server_key", Client.ServerKey));
 					postData.Add(new KeyValuePair<string, string>("access_token", Current.AccessToken));
@@ -354,12 +350,12 @@ namespace PixelPhotoClient.RestCalls
                     // rather than an empty one.
                     if (!string.IsNullOrEmpty(before))
                         postData.Add(new KeyValuePair<string, string>("before", before));
-                    // newStatc is never empty, so the outer check always passes. The "new" field
+                    // newValue is never empty, so the outer check always passes. The "new" field
                     // is added only when _new is true; false is expressed by leaving the field
                     // out.
-                    if (!string.IsNullOrEmpty(newStatc))
-                        if (newStatc == "true")
-                            postData.Add(new KeyValuePair<string, string>("new", newStatc));
+                    if (!string.IsNullOrEmpty(newValue))
+                        if (newValue == "true")
+                            postData.Add(new KeyValuePair<string, string>("new", newValue));
 
                     // after follows the same rule as before: it is sent only when non-empty.
                     if (!string.IsNullOrEmpty(after))
@@ -645,10 +641,9 @@ namespace PixelPhotoClient.RestCalls
                     if (string.IsNullOrEmpty(Client.WebsiteUrl))
                         throw new Exception(Client.Function.BinaryData("WW91ciB3ZWJzaXRlIFVSTCBpcyBFbXB0eQ=="));
 
-                    Guid guid = Guid.NewGuid();
                     // A fresh GUID serves as the multipart boundary, so it cannot collide with
                     // file contents.
-                    using MultipartFormDataContent form = new MultipartFormDataContent(guid.ToString());
+                    using MultipartFormDataContent form = new MultipartFormDataContent(Guid.NewGuid().ToString());
 
 					// The part names are wrapped in literal quotes so the header reads
 					// name="access_token". The upload methods that loop over postData instead pass
@@ -665,37 +660,37 @@ namespace PixelPhotoClient.RestCalls
                     {
                         // fileAttachments is read only on the Image/Video path. A null list there
                         // throws and falls into this method's catch.
-                        foreach (var fileAttachmet in fileAttachments)
+                        foreach (var fileAttachment in fileAttachments)
                         {
-                            StreamContent streamContent1 =
-                                new StreamContent(File.OpenRead(fileAttachmet.FileUrl));
-                            streamContent1.Headers.ContentType =
+                            StreamContent streamContent =
+                                new StreamContent(File.OpenRead(fileAttachment.FileUrl));
+                            streamContent.Headers.ContentType =
                                 new System.Net.Http.Headers.MediaTypeHeaderValue(
-                                    MimeTypeMap.GetMimeType(fileAttachmet.FileUrl?.Split('.').LastOrDefault()));
-                            streamContent1.Headers.ContentDisposition =
+                                    MimeTypeMap.GetMimeType(fileAttachment.FileUrl?.Split('.').LastOrDefault()));
+                            streamContent.Headers.ContentDisposition =
                                 new System.Net.Http.Headers.ContentDispositionHeaderValue("form-data")
                                 {
-                                    Name = fileAttachmet.TypeAttachment,
-                                    FileName = fileAttachmet.FileUrl?.Split('\\').LastOrDefault()
+                                    Name = fileAttachment.TypeAttachment,
+                                    FileName = fileAttachment.FileUrl?.Split('\\').LastOrDefault()
                                         ?.Split('/').LastOrDefault(),
                                 };
-                            form.Add(streamContent1);
+                            form.Add(streamContent);
 
                             // This compares against lower-case "video", while type above uses
                             // "Video". A thumbnail is attached only when both match and Thumb is
                             // set.
-                            if (fileAttachmet.TypeAttachment == "video" && fileAttachmet.Thumb != null)
+                            if (fileAttachment.TypeAttachment == "video" && fileAttachment.Thumb != null)
                             {
-                                string thumbPath = fileAttachmet.Thumb.FileUrl;
-                                StreamContent streamContent2 = new StreamContent(File.OpenRead(thumbPath));
-                                streamContent2.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue(MimeTypeMap.GetMimeType(thumbPath?.Split('.').LastOrDefault()));
-                                streamContent2.Headers.ContentDisposition = new System.Net.Http.Headers.ContentDispositionHeaderValue("form-data")
+                                string thumbPath = fileAttachment.Thumb.FileUrl;
+                                StreamContent thumbContent = new StreamContent(File.OpenRead(thumbPath));
+                                thumbContent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue(MimeTypeMap.GetMimeType(thumbPath?.Split('.').LastOrDefault()));
+                                thumbContent.Headers.ContentDisposition = new System.Net.Http.Headers.ContentDispositionHeaderValue("form-data")
                                 {
-                                    Name = fileAttachmet.Thumb.TypeAttachment,
+                                    Name = fileAttachment.Thumb.TypeAttachment,
                                     FileName = thumbPath?.Split('\\').LastOrDefault()?.Split('/').LastOrDefault(),
                                 };
 
-                                form.Add(streamContent2);
+                                form.Add(thumbContent);
                             }
                         }
                     }
@@ -718,15 +713,15 @@ namespace PixelPhotoClient.RestCalls
                     httpRequestMessage.Headers.Add("Connection", new[] { "Keep-Alive" });
                     
                     var response = await client.SendAsync(httpRequestMessage);
-                    string result1 = await response.Content.ReadAsStringAsync();
+                    string result = await response.Content.ReadAsStringAsync();
 
                     // A successful upload returns MessageIdObject, not MessageObject. There is no
                     // IsCorrect gate in this method.
-                    var json = JsonConvert.DeserializeObject<MessageIdObject>(result1);
+                    var json = JsonConvert.DeserializeObject<MessageIdObject>(result);
                     if (json.Code == "200")
                         return (200, json);
 
-                    var json2 = JsonConvert.DeserializeObject<ErrorObject>(result1);
+                    var json2 = JsonConvert.DeserializeObject<ErrorObject>(result);
                     return (400, json2);
                 }
                 catch (Exception e)
@@ -1013,9 +1008,9 @@ namespace PixelPhotoClient.RestCalls
                     });
 
                     var response = await RestHttp.ApiClient.PostAsync(UrlsApi.ApiAddComment, postContent);
-                    string result1 = await response.Content.ReadAsStringAsync();
+                    string result = await response.Content.ReadAsStringAsync();
                     
-                    var json = JsonConvert.DeserializeObject<AddCommentObject>(result1);
+                    var json = JsonConvert.DeserializeObject<AddCommentObject>(result);
                     if (json.Code == "200")
                     {
                         if (!BooleanResult.IsCorrect)
@@ -1024,7 +1019,7 @@ namespace PixelPhotoClient.RestCalls
                         return (200, json);
                     }
 
-                    var json2 = JsonConvert.DeserializeObject<ErrorObject>(result1);
+                    var json2 = JsonConvert.DeserializeObject<ErrorObject>(result);
                     return (400, json2);
 
 
@@ -1320,9 +1315,9 @@ namespace PixelPhotoClient.RestCalls
                     });
 
                     var response = await RestHttp.ApiClient.PostAsync(UrlsApi.ApiAddReply, postContent);
-                    string result1 = await response.Content.ReadAsStringAsync();
+                    string result = await response.Content.ReadAsStringAsync();
 					
-                    var json = JsonConvert.DeserializeObject<AddReplyObject>(result1);
+                    var json = JsonConvert.DeserializeObject<AddReplyObject>(result);
                     if (json.Code == "200")
                     {
                         if (!BooleanResult.IsCorrect)
@@ -1331,7 +1326,7 @@ namespace PixelPhotoClient.RestCalls
                         return (200, json);
                     }
 
-                    var json2 = JsonConvert.DeserializeObject<ErrorObject>(result1);
+                    var json2 = JsonConvert.DeserializeObject<ErrorObject>(result);
                     return (400, json2);
 
 
@@ -1440,24 +1435,23 @@ namespace PixelPhotoClient.RestCalls
                     if (string.IsNullOrEmpty(Client.WebsiteUrl))
                         throw new Exception(Client.Function.BinaryData("WW91ciB3ZWJzaXRlIFVSTCBpcyBFbXB0eQ=="));
 
-                    Guid guid = Guid.NewGuid();
-                    using MultipartFormDataContent form = new MultipartFormDataContent(guid.ToString());
+                    using MultipartFormDataContent form = new MultipartFormDataContent(Guid.NewGuid().ToString());
 									
 					form.Add(new StringContent(Current.AccessToken), "\"access_token\"");
 					form.Add(new StringContent(Client.ServerKey), "\"server_key\"");
 
-                    StreamContent streamContent1 = new StreamContent(File.OpenRead(file.FileUrl));
-                    streamContent1.Headers.ContentType =
+                    StreamContent streamContent = new StreamContent(File.OpenRead(file.FileUrl));
+                    streamContent.Headers.ContentType =
                         new System.Net.Http.Headers.MediaTypeHeaderValue(
                             MimeTypeMap.GetMimeType(file.FileUrl?.Split('.').LastOrDefault()));
-                    streamContent1.Headers.ContentDisposition =
+                    streamContent.Headers.ContentDisposition =
                         new System.Net.Http.Headers.ContentDispositionHeaderValue("form-data")
                         {
                             Name = file.TypeAttachment,
                             FileName = file.FileUrl?.Split('\\').LastOrDefault()
                                 ?.Split('/').LastOrDefault(),
                         };
-                    form.Add(streamContent1);
+                    form.Add(streamContent);
 					
 					// A separate client with a timeout in minutes lets large story uploads finish.
 					using var client = new HttpClient { Timeout = TimeSpan.FromMinutes(RestHttp.Timeout) };
@@ -1946,10 +1940,7 @@ namespace PixelPhotoClient.RestCalls
 					postData.Add(new KeyValuePair<string, string>("access_token", Current.AccessToken));
 
                     foreach (var item in settings)
-                    {
-                        var data = new KeyValuePair<string, string>(item.Key, item.Value);
-                        postData.Add(data);
-                    }
+                        postData.Add(item);
 
                     var postContent = new FormUrlEncodedContent(postData);
 
